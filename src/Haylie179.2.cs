@@ -6,7 +6,7 @@ using System;
 
 namespace Instaboost
 {
-    internal class Haylie179
+    internal partial class Haylie179
     {
         public int Kareem5819()
         {

@@ -5,7 +5,7 @@
 using System;
 namespace Instaboost
 {
-    class Haylie179
+    partial class Haylie179
     {
         public string Frida4380()
         {

@@ -3,7 +3,7 @@
  */
 namespace Instaboost
 {
-    class Haylie179
+    partial class Haylie179
     {
         public long Shanon13141()
         {
