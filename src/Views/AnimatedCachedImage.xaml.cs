@@ -85,13 +85,13 @@ namespace Instaboost.Views
 
         public bool IsLoaded
         {
-            get { return (bool)GetValue(IsLoadingProperty); }
+            get { return (bool)GetValue(IsLoadedProperty); }
             set
             {
                 if (IsLoaded == value)
                     return;
 
-                SetValue(IsLoadingProperty, value);
+                SetValue(IsLoadedProperty, value);
                 OnPropertyChanged("IsLoaded");
             }
         }

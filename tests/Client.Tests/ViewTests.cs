@@ -83,6 +83,14 @@ namespace Client.Tests
             Assert.Equal((1.0, 1.0), (image.Scale, image.Opacity));
             File.Delete(file);
 
+            var toggle = new Switch();
+            image.SetBinding(AnimatedCachedImage.IsLoadedProperty, new Binding("IsToggled", BindingMode.TwoWay, source: toggle));
+            toggle.IsToggled = true;
+            Assert.True(image.IsLoaded);
+            image.IsLoaded = false;
+            Assert.False(toggle.IsToggled);
+            Assert.False(image.IsLoading);
+
             var unbound = new AnimatedCachedImage { Source = file };
             Assert.Equal((0.0, 0.0), (unbound.Scale, unbound.Opacity));
 
