@@ -116,7 +116,7 @@ namespace Client.Tests
             Forms.Advance(200);
             Assert.Equal("item", received);
 
-            // With no command a tap throws nothing, which would end the whole run.
+            // A tap with no command throws nothing; a throw here would end the whole run.
             image.TappedCommand = null;
             Tap(image);
             Forms.Advance(200);
