@@ -1,5 +1,5 @@
 /*
- * Holds four settable values and exposes four methods that read none of them, always returning
+ * Holds five settable values and exposes four methods that read none of them, always returning
  * null, an empty Guid or zero.
  */
 using System;
