@@ -16,7 +16,7 @@ namespace Instaboost
         }
         public double GetNumber()
         {
-            return (double )( 0 );
+            return 0;
         }
         public int GetCount()
         {
